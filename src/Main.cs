@@ -6,6 +6,8 @@ using System.Drawing;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using SimpliFileLibrary;
+using Convert = SimpliFileLibrary.Convert;
 
 /// <summary>
 /// Borderless main window that builds the file list, runs the merge or split, and keeps its
@@ -579,8 +581,9 @@ public class Main : Form
                     flag = true;
                 }
                 // The line that triggers a split is written without its trailing newline. The next
-                // numbered file is opened and receives the header before any further input line.
-                if (flag)
+                // numbered file is opened and receives the header before any further input line;
+                // after the last line of all no file is opened.
+                if (flag && ((j < (this.dirList.size() - 1)) || (k < (vector.size() - 1))))
                 {
                     string str4 = this.newFileTextBox.Text;
                     str = Functions.addSeqNumber(str4, num2++);
@@ -1322,12 +1325,17 @@ public class Main : Form
         this.Cursor = Cursors.WaitCursor;
         if (e.KeyCode.Equals(Keys.Delete))
         {
-            // SelectedIndex is the lowest selected entry, so removing it repeatedly empties the
-            // selection. Each removal hits both lists at the same index.
-            while (this.directoryList.SelectedItem != null)
+            // The selection is read once and removed from its highest index down, as removing an
+            // entry may drop the rest of the selection. Each removal hits both lists at the same
+            // index; the name goes first, as removing it raises SelectedIndexChanged, which reads
+            // dirList at the selected index.
+            int[] selected = new int[this.directoryList.SelectedIndices.Count];
+            this.directoryList.SelectedIndices.CopyTo(selected, 0);
+            Array.Sort(selected);
+            for (int i = selected.Length - 1; i >= 0; i--)
             {
-                this.dirList.removeElementAt(this.directoryList.SelectedIndex);
-                this.directoryList.Items.RemoveAt(this.directoryList.SelectedIndex);
+                this.directoryList.Items.RemoveAt(selected[i]);
+                this.dirList.removeElementAt(selected[i]);
             }
             this.progressText.Text = new java.lang.StringBuffer().append(this.directoryList.Items.Count).append(" file(s) in list.").ToString();
             main.checkAbilities();
@@ -1551,6 +1559,7 @@ public class Main : Form
         this.sizeLimitTextBox.Size = new Size(0x24, 20);
         this.sizeLimitTextBox.TabIndex = 7;
         this.sizeLimitTextBox.Text = "100";
+        this.sizeLimitTextBox.TextChanged += new EventHandler(this.sizeLimitTextBox_TextChanged);
         this.fileNumLimitTextBox.BackColor = Color.White;
         this.fileNumLimitTextBox.Enabled = false;
         this.fileNumLimitTextBox.ForeColor = Color.FromArgb(0, 0x40, 0);
@@ -1560,6 +1569,7 @@ public class Main : Form
         this.fileNumLimitTextBox.Size = new Size(0x24, 20);
         this.fileNumLimitTextBox.TabIndex = 3;
         this.fileNumLimitTextBox.Text = "2";
+        this.fileNumLimitTextBox.TextChanged += new EventHandler(this.fileNumLimitTextBox_TextChanged);
         this.processButton.BackColor = Color.FromArgb(0xd5, 0xd5, 0xc1);
         this.processButton.Enabled = false;
         this.processButton.Image = (Image) manager.GetObject("processButton.Image");
@@ -1582,6 +1592,7 @@ public class Main : Form
         this.progressText.Name = "progressText";
         this.progressText.Size = new Size(0x224, 0x10);
         this.progressText.TabIndex = 6;
+        this.progressText.TextChanged += new EventHandler(this.progressText_TextChanged);
         this.mainPanel.BackColor = Color.FromArgb(0xa5, 0xb3, 0x9f);
         this.mainPanel.BorderStyle = BorderStyle.FixedSingle;
         this.mainPanel.Controls.Add(this.newFileTextBox);
@@ -1713,6 +1724,7 @@ public class Main : Form
         this.lineNumLimitTextBox.Size = new Size(0x42, 20);
         this.lineNumLimitTextBox.TabIndex = 5;
         this.lineNumLimitTextBox.Text = "100";
+        this.lineNumLimitTextBox.TextChanged += new EventHandler(this.lineNumLimitTextBox_TextChanged);
         this.headerTextBox.BackColor = Color.White;
         this.headerTextBox.Enabled = false;
         this.headerTextBox.ForeColor = Color.FromArgb(0, 0x40, 0);
@@ -1846,6 +1858,9 @@ public class Main : Form
         this.background.BackgroundImage = (Image) manager.GetObject("background.BackgroundImage");
         this.background.Location = new Point(0, 0);
         this.background.Name = "background";
+        this.background.MouseDown += new MouseEventHandler(this.background_MouseDown);
+        this.background.MouseMove += new MouseEventHandler(this.background_MouseMove);
+        this.background.MouseUp += new MouseEventHandler(this.background_MouseUp);
         this.background.Size = new Size(0x2a8, 390);
         this.background.TabIndex = 9;
         this.background.TabStop = false;

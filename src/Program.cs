@@ -1,0 +1,7 @@
+public class Program
+{
+    public static void Main(string[] args)
+    {
+        global::Main.main(args);
+    }
+}
