@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,8 +45,10 @@ public class MainWindowTests : AppTest
         ListBox list = get<ListBox>(this.main, "directoryList");
         list.SelectedIndex = Array.IndexOf(this.names, "a.txt");
         Assert.Equal(a + "     (1 B)", this.status);
+        Assert.Equal(a, this.main.toolTip.GetToolTip(get<Label>(this.main, "progressText")));
         list.SetSelected(Array.IndexOf(this.names, "c.txt"), true);
         Assert.Equal("2 file(s) selected.", this.status);
+        Assert.Equal("", this.main.toolTip.GetToolTip(get<Label>(this.main, "progressText")));
         click(this.main, "directoryList_KeyDown", new KeyEventArgs(Keys.Delete));
         Assert.Equal(new[] { "b.txt" }, this.names);
         Assert.Equal("1 file(s) in list.", this.status);
@@ -130,14 +134,20 @@ public class MainWindowTests : AppTest
         return Enumerable.Range(1, 20).Select(n => this.path("out" + n + ".txt")).TakeWhile(File.Exists).Select(File.ReadAllText).ToArray();
     }
 
-    [Fact]
-    public void splitByNumberOfFiles()
+    // Lists one input file of text and chooses out.txt to split it to.
+    private void splitSetup(string text)
     {
-        this.write("lines.txt", string.Join("\n", Enumerable.Range(1, 10)) + "\n");
+        this.write("lines.txt", text);
         this.start();
         this.addFolder(this.input);
         this.chooseOutput(this.path("out.txt"));
         this.main.splitRadio.Checked = true;
+    }
+
+    [Fact]
+    public void splitByNumberOfFiles()
+    {
+        this.splitSetup(string.Join("\n", Enumerable.Range(1, 10)) + "\n");
         get<TextBox>(this.main, "fileNumLimitTextBox").Text = "4";
         this.process();
         Assert.Equal(new[] { "1\n2\n3", "4\n5\n6", "7\n8", "9\n10\n" }, this.splitOutputs());
@@ -147,11 +157,7 @@ public class MainWindowTests : AppTest
     [Fact]
     public void splitByLinesWithHeaderMakesNoEmptyLastFile()
     {
-        this.write("lines.txt", "1\n2\n3\n4\n");
-        this.start();
-        this.addFolder(this.input);
-        this.chooseOutput(this.path("out.txt"));
-        this.main.splitRadio.Checked = true;
+        this.splitSetup("1\n2\n3\n4\n");
         this.main.lineNumLimitRadio.Checked = true;
         this.main.lineNumLimitTextBox.Text = "2";
         this.main.insertHeaderCheckbox.Checked = true;
@@ -164,11 +170,7 @@ public class MainWindowTests : AppTest
     [Fact]
     public void splitBySizeAndAtText()
     {
-        this.write("lines.txt", "aaaa\nbbbb\ncut here\ndddd\n");
-        this.start();
-        this.addFolder(this.input);
-        this.chooseOutput(this.path("out.txt"));
-        this.main.splitRadio.Checked = true;
+        this.splitSetup("aaaa\nbbbb\ncut here\ndddd\n");
         get<RadioButton>(this.main, "sizeLimitRadio").Checked = true;
         get<TextBox>(this.main, "sizeLimitTextBox").Text = "10";
         this.main.sizeTypeDropdown.SelectedIndex = 0;
@@ -247,5 +249,26 @@ public class MainWindowTests : AppTest
         Assert.True(this.main.menuPanel.Visible);
         click(this.main, "optionsButton_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         Assert.False(this.main.menuPanel.Visible);
+    }
+
+    [Fact]
+    public void draggingTheBackgroundMovesTheWindow()
+    {
+        this.start();
+        Point start = this.main.Location;
+        Cursor.Position = new Point(start.X + 100, start.Y + 10);
+        mouse(this.main.background, "OnMouseDown");
+        Cursor.Position = new Point(start.X + 140, start.Y + 40);
+        mouse(this.main.background, "OnMouseMove");
+        mouse(this.main.background, "OnMouseUp");
+        Cursor.Position = new Point(start.X + 200, start.Y + 90);
+        mouse(this.main.background, "OnMouseMove");
+        Assert.Equal(new Point(start.X + 40, start.Y + 30), this.main.Location);
+    }
+
+    // Raises a mouse event of the control, as the pointer would.
+    private static void mouse(Control control, string raise)
+    {
+        typeof(Control).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
     }
 }

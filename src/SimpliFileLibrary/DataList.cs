@@ -9,7 +9,6 @@ namespace SimpliFileLibrary
     /// </summary>
     public class DataList
     {
-        private Form form;
         private string progName;
         private string progID;
         private string progVersion;
@@ -24,7 +23,6 @@ namespace SimpliFileLibrary
 
         public void setAll(Form form, string progName, string progID, string progVersion, string price, int numUses, Color foreColor, Color backColor, Icon icon, ImageList smallButtonImageList, ImageList welcomeButtonImageList, ImageList largeButtonImageList)
         {
-            this.form = form;
             this.progName = progName;
             this.progID = progID;
             this.progVersion = progVersion;
@@ -38,7 +36,6 @@ namespace SimpliFileLibrary
             this.largeButtonImageList = largeButtonImageList;
         }
 
-        public Form getForm() { return this.form; }
         public string getProgName() { return this.progName; }
         public string getProgID() { return this.progID; }
         public string getProgVersion() { return this.progVersion; }

@@ -22,7 +22,7 @@ namespace SimpliFileLibrary
         public PictureBox registerButton;
         public PictureBox closeButton;
 
-        public Registration(DataList dataList, bool fromWelcome)
+        public Registration(DataList dataList, bool flag)
         {
             this.dataList = dataList;
             this.InitializeComponent();

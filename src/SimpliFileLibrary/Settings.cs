@@ -87,12 +87,12 @@ namespace SimpliFileLibrary
             this.logResultsCheckbox.Location = new Point(12, 60);
             this.logResultsCheckbox.Name = "logResultsCheckbox";
             this.logResultsCheckbox.Size = new Size(260, 20);
-            this.logResultsCheckbox.Text = "Log every merge and split to " + Info.getLogFile();
-            this.toolTip.SetToolTip(this.logResultsCheckbox, "The log file is kept in the program's working folder");
+            this.logResultsCheckbox.Text = "Log every merge and split";
+            this.toolTip.SetToolTip(this.logResultsCheckbox, "Each result is added to " + Info.getLogFile() + " in the working folder");
             this.noteLabel.Location = new Point(12, 86);
             this.noteLabel.Size = new Size(263, 30);
             this.noteLabel.Text = "These options take effect at the next start of a registered copy.";
-            ButtonImages.attach(this.saveButton, parent.childLargeButtonImageList, 6);
+            ButtonImages.attach(this.saveButton, parent.childSmallButtonImageList, 3);
             this.saveButton.Location = new Point(65, 120);
             this.saveButton.Name = "saveButton";
             this.toolTip.SetToolTip(this.saveButton, "Save the settings");
