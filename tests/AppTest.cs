@@ -144,14 +144,16 @@ public class AppTest : IDisposable
         click(this.main, "processButton_Click");
     }
 
-    protected string[] openedUrls()
+    // Waits until the browser has been asked to open count addresses.
+    protected string[] openedUrls(int count = 1)
     {
-        for (int i = 0; i < 100 && !File.Exists(this.path("urls.txt")); i++)
+        string[] urls = new string[0];
+        for (int i = 0; i < 200 && urls.Length < count; i++)
         {
             Thread.Sleep(50);
+            urls = File.Exists(this.path("urls.txt")) ? File.ReadAllLines(this.path("urls.txt")) : urls;
         }
-        Thread.Sleep(200);
-        return File.ReadAllLines(this.path("urls.txt"));
+        return urls;
     }
 
     // Starts the site stand-in, which answers newestVersion for this product.

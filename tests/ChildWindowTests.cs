@@ -108,7 +108,7 @@ public class ChildWindowTests : AppTest
         click(this.main, "helpMenuButton_Click");
         click(this.main, "purchaseMenuButton_Click");
         click(this.main, "suggestionsMenuButton_Click");
-        string[] urls = this.openedUrls();
+        string[] urls = this.openedUrls(3);
         Array.Sort(urls);
         Assert.Equal(new[] { "http://www.filetools.example", "http://www.filetools.example/catalog/contact_us.php?product_id=1", "http://www.filetools.example/catalog/help.php" }, urls);
     }
