@@ -638,7 +638,7 @@ public class Main : Form
         bool flag2;
         if ((this.directoryList.Items.Count > 0) && !StringImpl.equals(this.newFileTextBox.Text, ""))
         {
-            if ((!this.splitRadio.Checked && (this.directoryList.Items.Count > 1)) || ((this.splitRadio.Checked && this.fileNumLimitRadio.Checked && (Convert.stringToInt(this.fileNumLimitTextBox.Text) >= 2)) || ((this.lineNumLimitRadio.Checked && (Convert.stringToInt(this.lineNumLimitTextBox.Text) >= 1)) || ((this.sizeLimitRadio.Checked && (Convert.stringToInt(this.sizeLimitTextBox.Text) >= 1)) || (this.splitAtTextRadio.Checked && (StringImpl.length(this.splitAtTextTextBox.Text) > 0))))))
+            if ((!this.splitRadio.Checked && (this.directoryList.Items.Count > 1)) || (this.splitRadio.Checked && ((this.fileNumLimitRadio.Checked && (Convert.stringToInt(this.fileNumLimitTextBox.Text) >= 2)) || ((this.lineNumLimitRadio.Checked && (Convert.stringToInt(this.lineNumLimitTextBox.Text) >= 1)) || ((this.sizeLimitRadio.Checked && (Convert.stringToInt(this.sizeLimitTextBox.Text) >= 1)) || (this.splitAtTextRadio.Checked && (StringImpl.length(this.splitAtTextTextBox.Text) > 0)))))))
             {
                 flag2 = true;
             }
@@ -1031,6 +1031,7 @@ public class Main : Form
             {
                 this.dirList.removeElementAt(i);
                 this.directoryList.Items.RemoveAt(i);
+                i += -1;
             }
         }
         main.checkAbilities();
