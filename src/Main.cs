@@ -103,7 +103,6 @@ public class Main : Form
     /// </summary>
     public Main()
     {
-        Main main = this;
         // KB and MB are 1024 and 1024 * 1024 = 1048576 bytes.
         this.KB = 0x400;
         this.MB = 0x100000;
@@ -130,7 +129,7 @@ public class Main : Form
         this.dataList = new DataList();
         // This must run before setAll, which hands over the icon and image lists that
         // InitializeComponent creates.
-        main.InitializeComponent();
+        this.InitializeComponent();
         this.dataList.setAll(this, Info.getProgName(), Info.getProgID(), Info.getProgVersion(), Info.getPrice(), 0, this.foreColor, this.backColor, base.Icon, this.childSmallButtonImageList, this.childWelcomeButtonImageList, this.childLargeButtonImageList);
         // Config and log are found relative to the process working directory. The trailing
         // backslash lets file names be appended directly.
@@ -192,7 +191,7 @@ public class Main : Form
                 }
                 else
                 {
-                    main.getLayout(this.mainPanel, field, value);
+                    this.getLayout(this.mainPanel, field, value);
                 }
             }
         }
@@ -230,7 +229,6 @@ public class Main : Form
     /// </summary>
     private void getLayout(Control control, string field, string value)
     {
-        Main main = this;
         for (int i = 0; (i < control.Controls.Count); i++)
         {
             Control control2 = control.Controls[i];
@@ -267,13 +265,13 @@ public class Main : Form
             {
                 // Only non-matching controls are searched into, which is how group box children
                 // are reached.
-                main.getLayout(control2, field, value);
+                this.getLayout(control2, field, value);
             }
         }
         // This runs for every config entry and at every nesting level, so the enabled states
         // always reflect the values restored so far.
-        main.splitRadioChange();
-        main.mergeRadioChange();
+        this.splitRadioChange();
+        this.mergeRadioChange();
     }
 
     /// <summary>
@@ -283,7 +281,6 @@ public class Main : Form
     /// </summary>
     private void getFileList(java.io.File origDir, java.io.File dir, bool recursive)
     {
-        Main main = this;
         java.util.Vector vector = Convert.stringArrayToVector(dir.list());
         for (int i = 0; (i < vector.size()); i++)
         {
@@ -291,7 +288,7 @@ public class Main : Form
             java.io.File file = new java.io.File(new java.lang.StringBuffer().append(Functions.addSlash(dir.getAbsolutePath(), "\\")).append(ObjectImpl.toString(vector.elementAt(i))).ToString());
             if (file.isDirectory() && recursive)
             {
-                main.getFileList(origDir, file, true);
+                this.getFileList(origDir, file, true);
             }
             else if (file.isFile())
             {
@@ -402,7 +399,6 @@ public class Main : Form
 
     private void mergeFiles()
     {
-        Main main = this;
         int num = 0;
         string path = this.newFileTextBox.Text;
         if (this.oneInstanceCheckbox.Checked || this.withinInstanceCheckbox.Checked)
@@ -410,14 +406,14 @@ public class Main : Form
             // Sorting by size first is what both filters rely on. Equal-sized files become
             // neighbours for removeMultipleInstances, and removeContainers only has to look at
             // later, not smaller, files.
-            main.sortBySize();
+            this.sortBySize();
             if (this.oneInstanceCheckbox.Checked)
             {
-                main.removeMultipleInstances();
+                this.removeMultipleInstances();
             }
             else if (this.withinInstanceCheckbox.Checked)
             {
-                main.removeContainers();
+                this.removeContainers();
             }
         }
         // This counting pass only supplies the progress bar denominator.
@@ -668,7 +664,6 @@ public class Main : Form
     /// </summary>
     private void mergeRadioChange()
     {
-        Main main = this;
         if (this.mergeRadio.Checked)
         {
             this.commentTextBox.Enabled = false;
@@ -677,7 +672,7 @@ public class Main : Form
                 this.commentTextBox.Enabled = true;
             }
         }
-        main.checkAbilities();
+        this.checkAbilities();
     }
 
     /// <summary>
@@ -686,7 +681,6 @@ public class Main : Form
     /// </summary>
     private void splitRadioChange()
     {
-        Main main = this;
         if (this.splitRadio.Checked)
         {
             this.sizeLimitTextBox.Enabled = false;
@@ -717,7 +711,7 @@ public class Main : Form
                 this.splitAtTextTextBox.Enabled = true;
             }
         }
-        main.checkAbilities();
+        this.checkAbilities();
     }
 
     /// <summary>
@@ -727,7 +721,6 @@ public class Main : Form
     /// </summary>
     private void saveLayout(Control control)
     {
-        Main main = this;
         for (int i = 0; (i < control.Controls.Count); i++)
         {
             Control control2 = control.Controls[i];
@@ -753,7 +746,7 @@ public class Main : Form
             }
             else
             {
-                main.saveLayout(control2);
+                this.saveLayout(control2);
             }
         }
     }
@@ -986,7 +979,6 @@ public class Main : Form
 
     private void closeButton_Click(object sender, EventArgs e)
     {
-        Main main = this;
         // The file is read again first, so keys this form does not handle survive, and then only
         // the keys set here are overwritten.
         this.conf = ReadFile.readFile(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getConfigFile()).ToString());
@@ -995,7 +987,7 @@ public class Main : Form
         this.conf = Functions.setConfValue(this.conf, "numUses", new java.lang.StringBuffer().append("").append(this.dataList.getNumUses()).ToString());
         // Layout keys are written after the three fixed keys, so a control named like one of them
         // would replace its value.
-        main.saveLayout(this.mainPanel);
+        this.saveLayout(this.mainPanel);
         PrintFile.makePrinter(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getConfigFile()).ToString());
         for (int i = 0; (i < this.conf.size()); i++)
         {
@@ -1007,10 +999,9 @@ public class Main : Form
 
     private void clearButton_Click(object sender, EventArgs e)
     {
-        Main main = this;
         this.directoryList.Items.Clear();
         this.dirList.removeAllElements();
-        main.checkAbilities();
+        this.checkAbilities();
         this.progressText.Text = "Entire list cleared.";
     }
 
@@ -1021,7 +1012,6 @@ public class Main : Form
 
     private void saveFileDialog_FileOk(object sender, CancelEventArgs e)
     {
-        Main main = this;
         this.newFileTextBox.Text = this.saveFileDialog.FileName;
         // The output file is taken out of the input list so it is not read while it is being
         // written.
@@ -1034,7 +1024,7 @@ public class Main : Form
                 i += -1;
             }
         }
-        main.checkAbilities();
+        this.checkAbilities();
         this.lastSaveFile = this.saveFileDialog.FileName;
     }
 
@@ -1043,16 +1033,15 @@ public class Main : Form
     /// </summary>
     private void processButton_Click(object sender, EventArgs e)
     {
-        Main main = this;
         this.Cursor = Cursors.WaitCursor;
         this.processButton.Enabled = false;
         if (this.splitRadio.Checked)
         {
-            main.splitFiles();
+            this.splitFiles();
         }
         else
         {
-            main.mergeFiles();
+            this.mergeFiles();
         }
         this.processButton.Enabled = true;
         this.Cursor = Cursors.Default;
@@ -1064,7 +1053,6 @@ public class Main : Form
     /// </summary>
     private void splitRadio_CheckedChanged(object sender, EventArgs e)
     {
-        Main main = this;
         int length = this.splitGroupBox.Controls.Count;
         Control[] array = new Control[length];
         this.splitGroupBox.Controls.CopyTo(array, 0);
@@ -1072,7 +1060,7 @@ public class Main : Form
         {
             array[i].Enabled = this.splitRadio.Checked;
         }
-        main.splitRadioChange();
+        this.splitRadioChange();
     }
 
     private void insertCommentCheckbox_CheckedChanged(object sender, EventArgs e)
@@ -1199,7 +1187,6 @@ public class Main : Form
 
     private void mergeRadio_CheckedChanged(object sender, EventArgs e)
     {
-        Main main = this;
         int length = this.mergeGroupBox.Controls.Count;
         Control[] array = new Control[length];
         this.mergeGroupBox.Controls.CopyTo(array, 0);
@@ -1207,7 +1194,7 @@ public class Main : Form
         {
             array[i].Enabled = this.mergeRadio.Checked;
         }
-        main.mergeRadioChange();
+        this.mergeRadioChange();
     }
 
     private void insertHeaderCheckbox_CheckedChanged(object sender, EventArgs e)
@@ -1248,55 +1235,46 @@ public class Main : Form
 
     private void sizeLimitRadio_CheckedChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.splitRadioChange();
+        this.splitRadioChange();
     }
 
     private void fileNumLimitRadio_CheckedChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.splitRadioChange();
+        this.splitRadioChange();
     }
 
     private void lineNumLimitRadio_CheckedChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.splitRadioChange();
+        this.splitRadioChange();
     }
 
     private void splitAtTextRadio_CheckedChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.splitRadioChange();
+        this.splitRadioChange();
     }
 
     private void lineNumLimitTextBox_TextChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.checkAbilities();
+        this.checkAbilities();
     }
 
     private void fileNumLimitTextBox_TextChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.checkAbilities();
+        this.checkAbilities();
     }
 
     private void sizeLimitTextBox_TextChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.checkAbilities();
+        this.checkAbilities();
     }
 
     private void splitAtTextTextBox_TextChanged(object sender, EventArgs e)
     {
-        Main main = this;
-        main.checkAbilities();
+        this.checkAbilities();
     }
 
     private void openButton_Click(object sender, EventArgs e)
     {
-        Main main = this;
         this.Cursor = Cursors.WaitCursor;
         DialogResult obj2 = this.folderBrowserDialog.ShowDialog();
         if (obj2.Equals(DialogResult.OK))
@@ -1304,16 +1282,16 @@ public class Main : Form
             java.io.File origDir = new java.io.File(Functions.getPathOnly(Functions.addSlash(this.folderBrowserDialog.SelectedPath, "\\"), "\\"));
             if (this.recursiveCheckbox.Checked)
             {
-                main.getFileList(origDir, origDir, true);
+                this.getFileList(origDir, origDir, true);
             }
             else
             {
-                main.getFileList(origDir, origDir, false);
+                this.getFileList(origDir, origDir, false);
             }
             this.progressText.Text = new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(this.filesAdded).append(" file(s) successfully loaded to list.     (").ToString()).append(Functions.displayFileSize(this.totalFileLength, 2)).ToString()).append(")").ToString();
             this.filesAdded = 0;
             this.totalFileLength = 0.0;
-            main.checkAbilities();
+            this.checkAbilities();
             // This path is saved as defDirOpen on close.
             this.lastOpenDirectory = Functions.getPathOnly(Functions.addSlash(this.folderBrowserDialog.SelectedPath, "\\"), "\\");
         }
@@ -1322,7 +1300,6 @@ public class Main : Form
 
     private void directoryList_KeyDown(object sender, KeyEventArgs e)
     {
-        Main main = this;
         this.Cursor = Cursors.WaitCursor;
         if (e.KeyCode.Equals(Keys.Delete))
         {
@@ -1339,7 +1316,7 @@ public class Main : Form
                 this.dirList.removeElementAt(selected[i]);
             }
             this.progressText.Text = new java.lang.StringBuffer().append(this.directoryList.Items.Count).append(" file(s) in list.").ToString();
-            main.checkAbilities();
+            this.checkAbilities();
         }
         this.Cursor = Cursors.Default;
     }
@@ -1990,7 +1967,6 @@ public class Main : Form
 
     private void sortDropDown_SelectedIndexChanged(object sender, EventArgs e)
     {
-        Main main = this;
         // Index 0 is the "- Sort -" placeholder. Each descending order is the ascending sort
         // followed by reverseList.
         if ((this.sortDropDown.SelectedIndex != 0) && (this.directoryList.Items.Count > 0))
@@ -1998,12 +1974,12 @@ public class Main : Form
             switch (this.sortDropDown.SelectedIndex)
             {
             case 1:
-                main.nameSort();
+                this.nameSort();
                 break;
 
             case 2:
-                main.nameSort();
-                main.reverseList();
+                this.nameSort();
+                this.reverseList();
                 break;
 
             case 3:
@@ -2013,25 +1989,25 @@ public class Main : Form
 
             case 4:
                 Sort.quickSort(this.dirList, this.dirList);
-                main.reverseList();
+                this.reverseList();
                 break;
 
             case 5:
-                main.extSort();
+                this.extSort();
                 break;
 
             case 6:
-                main.extSort();
-                main.reverseList();
+                this.extSort();
+                this.reverseList();
                 break;
 
             case 7:
-                main.sizeSort();
+                this.sizeSort();
                 break;
 
             case 8:
-                main.sizeSort();
-                main.reverseList();
+                this.sizeSort();
+                this.reverseList();
                 break;
             }
             // Only dirList was reordered, so the visible names are rebuilt from it to restore
