@@ -133,17 +133,17 @@ public class Main : Form
         this.dataList.setAll(this, Info.getProgName(), Info.getProgID(), Info.getProgVersion(), Info.getPrice(), 0, this.foreColor, this.backColor, base.Icon, this.childSmallButtonImageList, this.childWelcomeButtonImageList, this.childLargeButtonImageList);
         // Config and log are found relative to the process working directory. The trailing
         // backslash lets file names be appended directly.
-        this.programDirectory = new java.lang.StringBuffer().append(Environment.CurrentDirectory).append("\\").ToString();
+        this.programDirectory = Environment.CurrentDirectory + "\\";
         this.folderBrowserDialog.SelectedPath = this.programDirectory;
         this.saveFileDialog.InitialDirectory = this.programDirectory;
         this.sizeTypeDropdown.SelectedIndex = 1;
         this.sortDropDown.SelectedIndex = 0;
         // The title is the program group and the program name separated by a space.
-        base.Text = new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append("").append(Info.getProgGroup()).ToString()).append(" ").ToString()).append(Info.getProgName()).ToString();
-        java.io.File file = new java.io.File(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getConfigFile()).ToString());
+        base.Text = Info.getProgGroup() + " " + Info.getProgName();
+        java.io.File file = new java.io.File(this.programDirectory + Info.getConfigFile());
         if (file.exists())
         {
-            this.conf = ReadFile.readFile(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getConfigFile()).ToString());
+            this.conf = ReadFile.readFile(this.programDirectory + Info.getConfigFile());
             for (int i = 0; i < this.conf.size(); i++)
             {
                 // Each config line holds a field name and a value. Keys not handled below are
@@ -198,7 +198,7 @@ public class Main : Form
         else
         {
             // Creates an empty config so closeButton_Click can read it back before writing.
-            PrintFile.makePrinter(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getConfigFile()).ToString());
+            PrintFile.makePrinter(this.programDirectory + Info.getConfigFile());
             PrintFile.close();
         }
         // The count is raised after the saved value is loaded, so each launch adds exactly one.
@@ -234,25 +234,25 @@ public class Main : Form
             Control control2 = control.Controls[i];
             if (StringImpl.equals(field, control2.Name))
             {
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("CheckBox").ToString()))
+                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "CheckBox"))
                 {
                     CheckBox box = (CheckBox) control2;
                     box.Checked = Convert.stringToBoolean(value);
                     break;
                 }
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("RadioButton").ToString()))
+                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "RadioButton"))
                 {
                     RadioButton button = (RadioButton) control2;
                     button.Checked = Convert.stringToBoolean(value);
                     break;
                 }
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("TextBox").ToString()))
+                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "TextBox"))
                 {
                     TextBox box2 = (TextBox) control2;
                     box2.Text = value;
                     break;
                 }
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("ComboBox").ToString()))
+                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "ComboBox"))
                 {
                     ComboBox box3 = (ComboBox) control2;
                     // The value is the index stored by saveLayout. An index outside the item range
@@ -284,8 +284,8 @@ public class Main : Form
         java.util.Vector vector = Convert.stringArrayToVector(dir.list());
         for (int i = 0; (i < vector.size()); i++)
         {
-            this.progressText.Text = new java.lang.StringBuffer().append("Adding file to list: ").append(Functions.getFileNameFormatted(new java.lang.StringBuffer().append(Functions.addSlash(dir.getAbsolutePath(), "\\")).append(ObjectImpl.toString(vector.elementAt(i))).ToString(), 60, "\\")).ToString();
-            java.io.File file = new java.io.File(new java.lang.StringBuffer().append(Functions.addSlash(dir.getAbsolutePath(), "\\")).append(ObjectImpl.toString(vector.elementAt(i))).ToString());
+            this.progressText.Text = "Adding file to list: " + Functions.getFileNameFormatted(Functions.addSlash(dir.getAbsolutePath(), "\\") + ObjectImpl.toString(vector.elementAt(i)), 60, "\\");
+            java.io.File file = new java.io.File(Functions.addSlash(dir.getAbsolutePath(), "\\") + ObjectImpl.toString(vector.elementAt(i)));
             if (file.isDirectory() && recursive)
             {
                 this.getFileList(origDir, file, true);
@@ -419,7 +419,7 @@ public class Main : Form
         // This counting pass only supplies the progress bar denominator.
         for (int i = 0; (i < this.dirList.size()); i++)
         {
-            this.progressText.Text = new java.lang.StringBuffer().append("Reading file: ").append(ObjectImpl.toString(this.directoryList.Items[i])).ToString();
+            this.progressText.Text = "Reading file: " + ObjectImpl.toString(this.directoryList.Items[i]);
             // For example, with 4 files and a Maximum of 100, the third file (i = 2) shows 50. The
             // bar goes back to Minimum when the pass ends.
             this.progressBar.Value = ((i * this.progressBar.Maximum) / this.dirList.size());
@@ -431,12 +431,12 @@ public class Main : Form
         int num3 = 0;
         for (int j = 0; (j < this.dirList.size()); j++)
         {
-            this.progressText.Text = new java.lang.StringBuffer().append("Merging file: ").append(ObjectImpl.toString(this.directoryList.Items[j])).ToString();
+            this.progressText.Text = "Merging file: " + ObjectImpl.toString(this.directoryList.Items[j]);
             java.util.Vector vector = ReadFile.readFile(ObjectImpl.toString(this.dirList.elementAt(j)));
             // The separator comment goes between files and never before the first one.
             if ((j > 0) && this.insertCommentCheckbox.Checked)
             {
-                PrintFile.print(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append("\n").append(this.commentTextBox.Text).ToString()).append("\n\n").ToString());
+                PrintFile.print("\n" + this.commentTextBox.Text + "\n\n");
             }
             for (int k = 0; (k < vector.size()); k++)
             {
@@ -453,19 +453,19 @@ public class Main : Form
         // ".
         if (this.logResults)
         {
-            string str2 = new java.lang.StringBuffer().append(ObjectImpl.toString(this.dirList.firstElement())).append("; ").ToString();
+            string str2 = ObjectImpl.toString(this.dirList.firstElement()) + "; ";
             for (int n = 1; (n < this.dirList.size()); n++)
             {
-                str2 = new java.lang.StringBuffer().append(str2).append(new java.lang.StringBuffer().append(ObjectImpl.toString(this.dirList.elementAt(n))).append("; ").ToString()).ToString();
+                str2 += ObjectImpl.toString(this.dirList.elementAt(n)) + "; ";
             }
-            PrintFile.makePrinterAppend(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getLogFile()).ToString());
-            PrintFile.println(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(Functions.formatDate(java.lang.System.currentTimeMillis())).append(": Created \"").ToString()).append(this.newFileTextBox.Text).ToString()).append("\" by merging ").ToString()).append(this.dirList.size()).ToString()).append(" file(s): ").ToString()).append(str2).ToString());
+            PrintFile.makePrinterAppend(this.programDirectory + Info.getLogFile());
+            PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis()) + ": Created \"" + this.newFileTextBox.Text + "\" by merging " + this.dirList.size() + " file(s): " + str2);
             PrintFile.close();
         }
         string nameFromPath = Functions.getNameFromPath(this.newFileTextBox.Text, "\\");
         // The count is taken from the list after duplicate removal, so it reports the files
         // actually merged.
-        this.progressText.Text = new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append("File Merge Completed - ").append(this.directoryList.Items.Count).ToString()).append(" file(s) merged to \"").ToString()).append(nameFromPath).ToString()).append("\"").ToString();
+        this.progressText.Text = "File Merge Completed - " + this.directoryList.Items.Count + " file(s) merged to \"" + nameFromPath + "\"";
         this.progressBar.Value = 0;
     }
 
@@ -485,7 +485,7 @@ public class Main : Form
         // file-count mode, the number of lines to share out.
         for (int i = 0; (i < this.dirList.size()); i++)
         {
-            this.progressText.Text = new java.lang.StringBuffer().append("Reading file: ").append(ObjectImpl.toString(this.directoryList.Items[i])).ToString();
+            this.progressText.Text = "Reading file: " + ObjectImpl.toString(this.directoryList.Items[i]);
             num += ReadFile.countFileLines(ObjectImpl.toString(this.dirList.elementAt(i)));
             this.Update();
         }
@@ -510,7 +510,7 @@ public class Main : Form
         int num10 = 0;
         // The header is framed with a blank line above and two newlines below. It is written
         // outside the counters, so it never counts toward the size or line limits.
-        string str3 = new java.lang.StringBuffer().append(new java.lang.StringBuffer().append("\n").append(this.headerTextBox.Text).ToString()).append("\n\n").ToString();
+        string str3 = "\n" + this.headerTextBox.Text + "\n\n";
         if (this.insertHeaderCheckbox.Checked)
         {
             PrintFile.print(str3);
@@ -519,7 +519,7 @@ public class Main : Form
         // one output file may hold the end of one input and the start of the next.
         for (int j = 0; (j < this.dirList.size()); j++)
         {
-            this.progressText.Text = new java.lang.StringBuffer().append("Splitting file: ").append(ObjectImpl.toString(this.directoryList.Items[j])).ToString();
+            this.progressText.Text = "Splitting file: " + ObjectImpl.toString(this.directoryList.Items[j]);
             java.util.Vector vector = ReadFile.readFile(ObjectImpl.toString(this.dirList.elementAt(j)));
             for (int k = 0; (k < vector.size()); k++)
             {
@@ -609,16 +609,16 @@ public class Main : Form
         string nameFromPath = Functions.getNameFromPath(this.newFileTextBox.Text, "\\");
         if (this.logResults)
         {
-            string str6 = new java.lang.StringBuffer().append(ObjectImpl.toString(this.dirList.firstElement())).append("; ").ToString();
+            string str6 = ObjectImpl.toString(this.dirList.firstElement()) + "; ";
             for (int n = 1; (n < this.dirList.size()); n++)
             {
-                str6 = new java.lang.StringBuffer().append(str6).append(new java.lang.StringBuffer().append(ObjectImpl.toString(this.dirList.elementAt(n))).append("; ").ToString()).ToString();
+                str6 += ObjectImpl.toString(this.dirList.elementAt(n)) + "; ";
             }
-            PrintFile.makePrinterAppend(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getLogFile()).ToString());
-            PrintFile.println(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(Functions.formatDate(java.lang.System.currentTimeMillis())).append(": Created \"").ToString()).append(Functions.getPathOnly(this.newFileTextBox.Text, "\\")).ToString()).append(Functions.getNameOnly(nameFromPath)).ToString()).append(text).ToString()).append(Functions.getExtOnly(nameFromPath)).ToString()).append("\" (").ToString()).append(num4).ToString()).append(" new file(s)) by splitting ").ToString()).append(this.dirList.size()).ToString()).append(" file(s): ").ToString()).append(str6).ToString());
+            PrintFile.makePrinterAppend(this.programDirectory + Info.getLogFile());
+            PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis()) + ": Created \"" + Functions.getPathOnly(this.newFileTextBox.Text, "\\") + Functions.getNameOnly(nameFromPath) + text + Functions.getExtOnly(nameFromPath) + "\" (" + num4 + " new file(s)) by splitting " + this.dirList.size() + " file(s): " + str6);
             PrintFile.close();
         }
-        this.progressText.Text = new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append("File Split Completed - ").append(this.directoryList.Items.Count).ToString()).append(" file(s) split to \"").ToString()).append(Functions.getNameOnly(nameFromPath)).ToString()).append(text).ToString()).append(Functions.getExtOnly(nameFromPath)).ToString()).append("\"          ").ToString()).append(num4).ToString()).append(" new file(s) created").ToString();
+        this.progressText.Text = "File Split Completed - " + this.directoryList.Items.Count + " file(s) split to \"" + Functions.getNameOnly(nameFromPath) + text + Functions.getExtOnly(nameFromPath) + "\"          " + num4 + " new file(s) created";
         this.progressBar.Value = 0;
     }
 
@@ -724,25 +724,25 @@ public class Main : Form
         for (int i = 0; (i < control.Controls.Count); i++)
         {
             Control control2 = control.Controls[i];
-            if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("CheckBox").ToString()))
+            if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "CheckBox"))
             {
                 CheckBox box = (CheckBox) control2;
-                this.conf = Functions.setConfValue(this.conf, box.Name, new java.lang.StringBuffer().append("").append(box.Checked).ToString());
+                this.conf = Functions.setConfValue(this.conf, box.Name, box.Checked ? "true" : "false");
             }
-            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("RadioButton").ToString()))
+            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "RadioButton"))
             {
                 RadioButton button = (RadioButton) control2;
-                this.conf = Functions.setConfValue(this.conf, button.Name, new java.lang.StringBuffer().append("").append(button.Checked).ToString());
+                this.conf = Functions.setConfValue(this.conf, button.Name, button.Checked ? "true" : "false");
             }
-            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("TextBox").ToString()))
+            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "TextBox"))
             {
                 TextBox box2 = (TextBox) control2;
                 this.conf = Functions.setConfValue(this.conf, box2.Name, box2.Text);
             }
-            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), new java.lang.StringBuffer().append("System.Windows.Forms.").append("ComboBox").ToString()))
+            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "ComboBox"))
             {
                 ComboBox box3 = (ComboBox) control2;
-                this.conf = Functions.setConfValue(this.conf, box3.Name, new java.lang.StringBuffer().append("").append(box3.SelectedIndex).ToString());
+                this.conf = Functions.setConfValue(this.conf, box3.Name, box3.SelectedIndex.ToString());
             }
             else
             {
@@ -981,14 +981,14 @@ public class Main : Form
     {
         // The file is read again first, so keys this form does not handle survive, and then only
         // the keys set here are overwritten.
-        this.conf = ReadFile.readFile(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getConfigFile()).ToString());
+        this.conf = ReadFile.readFile(this.programDirectory + Info.getConfigFile());
         this.conf = Functions.setConfValue(this.conf, "defDirOpen", this.lastOpenDirectory);
         this.conf = Functions.setConfValue(this.conf, "defFileSave", this.lastSaveFile);
-        this.conf = Functions.setConfValue(this.conf, "numUses", new java.lang.StringBuffer().append("").append(this.dataList.getNumUses()).ToString());
+        this.conf = Functions.setConfValue(this.conf, "numUses", this.dataList.getNumUses().ToString());
         // Layout keys are written after the three fixed keys, so a control named like one of them
         // would replace its value.
         this.saveLayout(this.mainPanel);
-        PrintFile.makePrinter(new java.lang.StringBuffer().append(this.programDirectory).append(Info.getConfigFile()).ToString());
+        PrintFile.makePrinter(this.programDirectory + Info.getConfigFile());
         for (int i = 0; (i < this.conf.size()); i++)
         {
             PrintFile.println(ObjectImpl.toString(this.conf.elementAt(i)));
@@ -1134,7 +1134,7 @@ public class Main : Form
     {
         if (this.directoryList.SelectedItems.Count > 1)
         {
-            this.progressText.Text = new java.lang.StringBuffer().append(this.directoryList.SelectedIndices.Count).append(" file(s) selected.").ToString();
+            this.progressText.Text = this.directoryList.SelectedIndices.Count + " file(s) selected.";
         }
         else if (this.directoryList.SelectedItems.Count == 1)
         {
@@ -1143,20 +1143,20 @@ public class Main : Form
             java.io.File file = new java.io.File(ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)));
             if (file.isFile())
             {
-                this.progressText.Text = new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(Functions.getFileNameFormatted(ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)), 60, "\\")).append("     (").ToString()).append(Functions.displayFileSize((double) file.length(), 2)).ToString()).append(")").ToString();
+                this.progressText.Text = Functions.getFileNameFormatted(ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)), 60, "\\") + "     (" + Functions.displayFileSize((double) file.length(), 2) + ")";
                 this.toolTip.SetToolTip(this.progressText, ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)));
             }
         }
         else
         {
-            this.progressText.Text = new java.lang.StringBuffer().append(this.directoryList.Items.Count).append(" file(s) in list.").ToString();
+            this.progressText.Text = this.directoryList.Items.Count + " file(s) in list.";
         }
     }
 
     private void suggestionsMenuButton_Click(object sender, EventArgs e)
     {
         this.menuPanel.Visible = false;
-        OpenURL.openBrowser(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(Info.getWebsite()).append("/catalog/contact_us.php?product_id=").ToString()).append(Info.getProgID()).ToString());
+        OpenURL.openBrowser(Info.getWebsite() + "/catalog/contact_us.php?product_id=" + Info.getProgID());
     }
 
     private void purchaseMenuButton_Click(object sender, EventArgs e)
@@ -1288,7 +1288,7 @@ public class Main : Form
             {
                 this.getFileList(origDir, origDir, false);
             }
-            this.progressText.Text = new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(new java.lang.StringBuffer().append(this.filesAdded).append(" file(s) successfully loaded to list.     (").ToString()).append(Functions.displayFileSize(this.totalFileLength, 2)).ToString()).append(")").ToString();
+            this.progressText.Text = this.filesAdded + " file(s) successfully loaded to list.     (" + Functions.displayFileSize(this.totalFileLength, 2) + ")";
             this.filesAdded = 0;
             this.totalFileLength = 0.0;
             this.checkAbilities();
@@ -1315,7 +1315,7 @@ public class Main : Form
                 this.directoryList.Items.RemoveAt(selected[i]);
                 this.dirList.removeElementAt(selected[i]);
             }
-            this.progressText.Text = new java.lang.StringBuffer().append(this.directoryList.Items.Count).append(" file(s) in list.").ToString();
+            this.progressText.Text = this.directoryList.Items.Count + " file(s) in list.";
             this.checkAbilities();
         }
         this.Cursor = Cursors.Default;
