@@ -231,33 +231,33 @@ public class Main : Form
     {
         for (int i = 0; (i < control.Controls.Count); i++)
         {
-            Control control2 = control.Controls[i];
-            if (StringImpl.equals(field, control2.Name))
+            Control child = control.Controls[i];
+            if (StringImpl.equals(field, child.Name))
             {
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "CheckBox"))
+                if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "CheckBox"))
                 {
-                    CheckBox box = (CheckBox) control2;
-                    box.Checked = Convert.stringToBoolean(value);
+                    CheckBox checkBox = (CheckBox) child;
+                    checkBox.Checked = Convert.stringToBoolean(value);
                     break;
                 }
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "RadioButton"))
+                if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "RadioButton"))
                 {
-                    RadioButton button = (RadioButton) control2;
+                    RadioButton button = (RadioButton) child;
                     button.Checked = Convert.stringToBoolean(value);
                     break;
                 }
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "TextBox"))
+                if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "TextBox"))
                 {
-                    TextBox box2 = (TextBox) control2;
-                    box2.Text = value;
+                    TextBox textBox = (TextBox) child;
+                    textBox.Text = value;
                     break;
                 }
-                if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "ComboBox"))
+                if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "ComboBox"))
                 {
-                    ComboBox box3 = (ComboBox) control2;
+                    ComboBox comboBox = (ComboBox) child;
                     // The value is the index stored by saveLayout. An index outside the item range
                     // makes the ComboBox throw.
-                    box3.SelectedIndex = Convert.stringToInt(value);
+                    comboBox.SelectedIndex = Convert.stringToInt(value);
                     break;
                 }
             }
@@ -265,7 +265,7 @@ public class Main : Form
             {
                 // Only non-matching controls are searched into, which is how group box children
                 // are reached.
-                this.getLayout(control2, field, value);
+                this.getLayout(child, field, value);
             }
         }
         // This runs for every config entry and at every nesting level, so the enabled states
@@ -317,11 +317,11 @@ public class Main : Form
         for (int i = 0; (i < (this.dirList.size() - 1)); i++)
         {
             this.progressBar.Value = ((i * this.progressBar.Maximum) / this.dirList.size());
-            string oringText = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i)));
+            string text = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i)));
             for (int j = i + 1; (j < this.dirList.size()); j++)
             {
-                string str2 = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(j)));
-                if (StringImpl.indexOf(str2, oringText) > -1)
+                string laterText = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(j)));
+                if (StringImpl.indexOf(laterText, text) > -1)
                 {
                     // dirList and directoryList.Items are parallel by index, so every removal must
                     // hit both at the same position.
@@ -348,16 +348,16 @@ public class Main : Form
         {
             this.progressBar.Value = ((i * this.progressBar.Maximum) / this.dirList.size());
             java.io.File file = new java.io.File(ObjectImpl.toString(this.dirList.elementAt(i)));
-            java.io.File file2 = new java.io.File(ObjectImpl.toString(this.dirList.elementAt(i - 1)));
-            if (file.length() == file2.length())
+            java.io.File previousFile = new java.io.File(ObjectImpl.toString(this.dirList.elementAt(i - 1)));
+            if (file.length() == previousFile.length())
             {
-                string str = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i)), 10);
-                string str2 = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i - 1)), 10);
-                if (StringImpl.equals(str, str2))
+                string start = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i)), 10);
+                string previousStart = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i - 1)), 10);
+                if (StringImpl.equals(start, previousStart))
                 {
                     string text = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i)));
-                    string str4 = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i - 1)));
-                    if (StringImpl.equals(text, str4))
+                    string previousText = ReadFile.readFileToString(ObjectImpl.toString(this.dirList.elementAt(i - 1)));
+                    if (StringImpl.equals(text, previousText))
                     {
                         // The later duplicate is dropped. Stepping i back makes the entry that
                         // moved into slot i get compared with the same kept predecessor.
@@ -379,9 +379,9 @@ public class Main : Form
         for (int i = 1; (i < this.dirList.size()); i++)
         {
             this.progressBar.Value = ((i * this.progressBar.Maximum) / this.dirList.size());
-            object obj2 = this.dirList.elementAt(i);
-            object obj3 = this.directoryList.Items[i];
-            java.io.File file = new java.io.File(ObjectImpl.toString(obj2));
+            object path = this.dirList.elementAt(i);
+            object name = this.directoryList.Items[i];
+            java.io.File file = new java.io.File(ObjectImpl.toString(path));
             // Insertion sort on file length. The strict less-than keeps files of equal size in
             // their original order. Both lists shift in step so names stay aligned with paths.
             // File length is read from disk on every comparison.
@@ -390,8 +390,8 @@ public class Main : Form
                 this.dirList.setElementAt(this.dirList.elementAt(index), index + 1);
                 this.directoryList.Items[index + 1] = this.directoryList.Items[index];
             }
-            this.dirList.setElementAt(obj2, index + 1);
-            this.directoryList.Items[index + 1] = obj3;
+            this.dirList.setElementAt(path, index + 1);
+            this.directoryList.Items[index + 1] = name;
             this.Update();
         }
         this.progressBar.Value = this.progressBar.Minimum;
@@ -399,7 +399,7 @@ public class Main : Form
 
     private void mergeFiles()
     {
-        int num = 0;
+        int totalLines = 0;
         string path = this.newFileTextBox.Text;
         if (this.oneInstanceCheckbox.Checked || this.withinInstanceCheckbox.Checked)
         {
@@ -423,12 +423,12 @@ public class Main : Form
             // For example, with 4 files and a Maximum of 100, the third file (i = 2) shows 50. The
             // bar goes back to Minimum when the pass ends.
             this.progressBar.Value = ((i * this.progressBar.Maximum) / this.dirList.size());
-            num += ReadFile.countFileLines(ObjectImpl.toString(this.dirList.elementAt(i)));
+            totalLines += ReadFile.countFileLines(ObjectImpl.toString(this.dirList.elementAt(i)));
             this.Update();
         }
         this.progressBar.Value = this.progressBar.Minimum;
         PrintFile.makePrinter(path);
-        int num3 = 0;
+        int linesMerged = 0;
         for (int j = 0; (j < this.dirList.size()); j++)
         {
             this.progressText.Text = "Merging file: " + ObjectImpl.toString(this.directoryList.Items[j]);
@@ -440,7 +440,7 @@ public class Main : Form
             }
             for (int k = 0; (k < vector.size()); k++)
             {
-                this.progressBar.Value = (((num3 = num3 + 1) * this.progressBar.Maximum) / num);
+                this.progressBar.Value = (((linesMerged = linesMerged + 1) * this.progressBar.Maximum) / totalLines);
                 PrintFile.print(ObjectImpl.toString(vector.elementAt(k)));
                 // Every line, including each file's last, is followed by a newline, so joined
                 // files never run together on one line.
@@ -453,13 +453,13 @@ public class Main : Form
         // ".
         if (this.logResults)
         {
-            string str2 = ObjectImpl.toString(this.dirList.firstElement()) + "; ";
+            string sources = ObjectImpl.toString(this.dirList.firstElement()) + "; ";
             for (int n = 1; (n < this.dirList.size()); n++)
             {
-                str2 += ObjectImpl.toString(this.dirList.elementAt(n)) + "; ";
+                sources += ObjectImpl.toString(this.dirList.elementAt(n)) + "; ";
             }
             PrintFile.makePrinterAppend(this.programDirectory + Info.getLogFile());
-            PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis()) + ": Created \"" + this.newFileTextBox.Text + "\" by merging " + this.dirList.size() + " file(s): " + str2);
+            PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis()) + ": Created \"" + this.newFileTextBox.Text + "\" by merging " + this.dirList.size() + " file(s): " + sources);
             PrintFile.close();
         }
         string nameFromPath = Functions.getNameFromPath(this.newFileTextBox.Text, "\\");
@@ -471,49 +471,49 @@ public class Main : Form
 
     private void splitFiles()
     {
-        int num = 0;
-        int num2 = 1;
-        int num3 = 0;
-        int num4 = 1;
-        double num5 = 0.0;
-        double num6 = 0.0;
-        int num7 = 0;
-        string str = this.newFileTextBox.Text;
+        int totalLines = 0;
+        int nextNumber = 1;
+        int linesPerFile = 0;
+        int filesCreated = 1;
+        double overshoot = 0.0;
+        double overshootSum = 0.0;
+        int sizeLimit = 0;
+        string newFile = this.newFileTextBox.Text;
         string text = "";
-        bool flag = false;
+        bool split = false;
         // This pass only counts lines. The total is the progress bar denominator and, in
         // file-count mode, the number of lines to share out.
         for (int i = 0; (i < this.dirList.size()); i++)
         {
             this.progressText.Text = "Reading file: " + ObjectImpl.toString(this.directoryList.Items[i]);
-            num += ReadFile.countFileLines(ObjectImpl.toString(this.dirList.elementAt(i)));
+            totalLines += ReadFile.countFileLines(ObjectImpl.toString(this.dirList.elementAt(i)));
             this.Update();
         }
         string path = this.newFileTextBox.Text;
-        // Output numbering starts at 1, and num2 always holds the next number to use.
-        str = Functions.addSeqNumber(path, num2++);
+        // Output numbering starts at 1, and nextNumber always holds the next number to use.
+        newFile = Functions.addSeqNumber(path, nextNumber++);
         if (this.sizeLimitRadio.Checked)
         {
-            num7 = Convert.stringToInt(this.sizeLimitTextBox.Text);
+            sizeLimit = Convert.stringToInt(this.sizeLimitTextBox.Text);
         }
         else if (this.fileNumLimitRadio.Checked)
         {
-            // In file-count mode each output file gets ceil(total lines / files) lines, and num5
-            // is how far that rounding overshoots per file. With 10 lines into 4 files, num3 =
-            // ceil(2.5) = 3 and num5 = 3 - 2.5 = 0.5.
-            num3 = Utilities.doubleToInt(java.lang.Math.ceil((double) (((double) num) / Convert.stringToDouble(this.fileNumLimitTextBox.Text))));
-            num5 = ((double) num3) - (((double) num) / Convert.stringToDouble(this.fileNumLimitTextBox.Text));
+            // In file-count mode each output file gets ceil(total lines / files) lines, and
+            // overshoot is how far that rounding overshoots per file. With 10 lines into 4 files,
+            // linesPerFile = ceil(2.5) = 3 and overshoot = 3 - 2.5 = 0.5.
+            linesPerFile = Utilities.doubleToInt(java.lang.Math.ceil((double) (((double) totalLines) / Convert.stringToDouble(this.fileNumLimitTextBox.Text))));
+            overshoot = ((double) linesPerFile) - (((double) totalLines) / Convert.stringToDouble(this.fileNumLimitTextBox.Text));
         }
-        PrintFile.makePrinter(str);
-        int num8 = 0;
-        int num9 = 0;
-        int num10 = 0;
+        PrintFile.makePrinter(newFile);
+        int linesSplit = 0;
+        int linesInFile = 0;
+        int bytesInFile = 0;
         // The header is framed with a blank line above and two newlines below. It is written
         // outside the counters, so it never counts toward the size or line limits.
-        string str3 = "\n" + this.headerTextBox.Text + "\n\n";
+        string header = "\n" + this.headerTextBox.Text + "\n\n";
         if (this.insertHeaderCheckbox.Checked)
         {
-            PrintFile.print(str3);
+            PrintFile.print(header);
         }
         // Counters are not reset per input file. Split points depend only on running totals, so
         // one output file may hold the end of one input and the start of the next.
@@ -523,74 +523,74 @@ public class Main : Form
             java.util.Vector vector = ReadFile.readFile(ObjectImpl.toString(this.dirList.elementAt(j)));
             for (int k = 0; (k < vector.size()); k++)
             {
-                num9++;
+                linesInFile++;
                 // The bar moves once per line across all inputs, measured against the total from
                 // the counting pass.
-                this.progressBar.Value = (((num8 = num8 + 1) * this.progressBar.Maximum) / num);
+                this.progressBar.Value = (((linesSplit = linesSplit + 1) * this.progressBar.Maximum) / totalLines);
                 PrintFile.print(ObjectImpl.toString(vector.elementAt(k)));
                 sbyte[] bytes = StringImpl.getBytes(ObjectImpl.toString(vector.elementAt(k)));
                 // The extra 1 counts the newline that follows each line, so the running total
                 // approximates bytes written. Line bytes come from the runtime's default encoding.
-                num10 += bytes.Length + 1;
+                bytesInFile += bytes.Length + 1;
                 if (this.sizeLimitRadio.Checked)
                 {
                     // The unit follows the sizeTypeDropdown order B, KB, MB. For example, 100 with
                     // KB selected means 100 * 1024 = 102400 bytes. The split happens after the
                     // line that reaches the limit, so a file can exceed it by up to one line.
-                    if ((((this.sizeTypeDropdown.SelectedIndex == 0) && (num10 >= num7)) || ((this.sizeTypeDropdown.SelectedIndex == 1) && (num10 >= (num7 * 0x400)))) || ((this.sizeTypeDropdown.SelectedIndex == 2) && (num10 >= (num7 * 0x100000))))
+                    if ((((this.sizeTypeDropdown.SelectedIndex == 0) && (bytesInFile >= sizeLimit)) || ((this.sizeTypeDropdown.SelectedIndex == 1) && (bytesInFile >= (sizeLimit * 0x400)))) || ((this.sizeTypeDropdown.SelectedIndex == 2) && (bytesInFile >= (sizeLimit * 0x100000))))
                     {
-                        num10 = 0;
-                        flag = true;
+                        bytesInFile = 0;
+                        split = true;
                     }
                 }
                 else if (this.lineNumLimitRadio.Checked)
                 {
-                    // The limit text is parsed again on every line. num9 counts lines since the
+                    // The limit is parsed again on every line. linesInFile counts lines since the
                     // last split.
-                    if (num9 == Convert.stringToInt(this.lineNumLimitTextBox.Text))
+                    if (linesInFile == Convert.stringToInt(this.lineNumLimitTextBox.Text))
                     {
-                        num9 = 0;
-                        flag = true;
+                        linesInFile = 0;
+                        split = true;
                     }
                 }
                 else if (this.fileNumLimitRadio.Checked)
                 {
-                    // num6 adds up the overshoot. Once it reaches a whole line, the current file
+                    // overshootSum adds up the overshoot. Once it reaches a whole line, this file
                     // closes one line early so the totals even out. For 10 lines into 4 files the
-                    // splits come at 3 lines (num6 0.5), 3 (num6 1.0) and 2 (num6 back to 0.5),
+                    // splits come at 3 lines (sum 0.5), 3 (sum 1.0) and 2 (sum back to 0.5),
                     // and the last file takes the remaining 2, giving 3, 3, 2, 2.
-                    if (((num6 >= 1.0) && (num9 == (num3 - 1))) || (num9 == num3))
+                    if (((overshootSum >= 1.0) && (linesInFile == (linesPerFile - 1))) || (linesInFile == linesPerFile))
                     {
-                        if (num6 >= 1.0)
+                        if (overshootSum >= 1.0)
                         {
                             // The whole line just taken off this file is spent before the next
                             // overshoot is added.
-                            num6 -= 1.0;
+                            overshootSum -= 1.0;
                         }
-                        num9 = 0;
-                        num6 += num5;
-                        flag = true;
+                        linesInFile = 0;
+                        overshootSum += overshoot;
+                        split = true;
                     }
                 }
                 else if (this.splitAtTextRadio.Checked && (StringImpl.indexOf(ObjectImpl.toString(vector.elementAt(k)), this.splitAtTextTextBox.Text) >= 0))
                 {
-                    flag = true;
+                    split = true;
                 }
                 // The line that triggers a split is written without its trailing newline. The next
                 // numbered file is opened and receives the header before any further input line;
                 // after the last line of all no file is opened.
-                if (flag && ((j < (this.dirList.size() - 1)) || (k < (vector.size() - 1))))
+                if (split && ((j < (this.dirList.size() - 1)) || (k < (vector.size() - 1))))
                 {
                     string str4 = this.newFileTextBox.Text;
-                    str = Functions.addSeqNumber(str4, num2++);
+                    newFile = Functions.addSeqNumber(str4, nextNumber++);
                     PrintFile.close();
-                    PrintFile.makePrinter(str);
+                    PrintFile.makePrinter(newFile);
                     if (this.insertHeaderCheckbox.Checked)
                     {
-                        PrintFile.print(str3);
+                        PrintFile.print(header);
                     }
-                    num4++;
-                    flag = false;
+                    filesCreated++;
+                    split = false;
                 }
                 else
                 {
@@ -602,23 +602,23 @@ public class Main : Form
         PrintFile.close();
         // With more than one output file, the reported name puts "*" between base name and
         // extension to stand for the sequence numbers.
-        if (num4 > 1)
+        if (filesCreated > 1)
         {
             text = "*";
         }
         string nameFromPath = Functions.getNameFromPath(this.newFileTextBox.Text, "\\");
         if (this.logResults)
         {
-            string str6 = ObjectImpl.toString(this.dirList.firstElement()) + "; ";
+            string sources = ObjectImpl.toString(this.dirList.firstElement()) + "; ";
             for (int n = 1; (n < this.dirList.size()); n++)
             {
-                str6 += ObjectImpl.toString(this.dirList.elementAt(n)) + "; ";
+                sources += ObjectImpl.toString(this.dirList.elementAt(n)) + "; ";
             }
             PrintFile.makePrinterAppend(this.programDirectory + Info.getLogFile());
-            PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis()) + ": Created \"" + Functions.getPathOnly(this.newFileTextBox.Text, "\\") + Functions.getNameOnly(nameFromPath) + text + Functions.getExtOnly(nameFromPath) + "\" (" + num4 + " new file(s)) by splitting " + this.dirList.size() + " file(s): " + str6);
+            PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis()) + ": Created \"" + Functions.getPathOnly(this.newFileTextBox.Text, "\\") + Functions.getNameOnly(nameFromPath) + text + Functions.getExtOnly(nameFromPath) + "\" (" + filesCreated + " new file(s)) by splitting " + this.dirList.size() + " file(s): " + sources);
             PrintFile.close();
         }
-        this.progressText.Text = "File Split Completed - " + this.directoryList.Items.Count + " file(s) split to \"" + Functions.getNameOnly(nameFromPath) + text + Functions.getExtOnly(nameFromPath) + "\"          " + num4 + " new file(s) created";
+        this.progressText.Text = "File Split Completed - " + this.directoryList.Items.Count + " file(s) split to \"" + Functions.getNameOnly(nameFromPath) + text + Functions.getExtOnly(nameFromPath) + "\"          " + filesCreated + " new file(s) created";
         this.progressBar.Value = 0;
     }
 
@@ -631,28 +631,28 @@ public class Main : Form
     private void checkAbilities()
     {
         bool flag = true;
-        bool flag2;
+        bool canProcess;
         if ((this.directoryList.Items.Count > 0) && !StringImpl.equals(this.newFileTextBox.Text, ""))
         {
             if ((!this.splitRadio.Checked && (this.directoryList.Items.Count > 1)) || (this.splitRadio.Checked && ((this.fileNumLimitRadio.Checked && (Convert.stringToInt(this.fileNumLimitTextBox.Text) >= 2)) || ((this.lineNumLimitRadio.Checked && (Convert.stringToInt(this.lineNumLimitTextBox.Text) >= 1)) || ((this.sizeLimitRadio.Checked && (Convert.stringToInt(this.sizeLimitTextBox.Text) >= 1)) || (this.splitAtTextRadio.Checked && (StringImpl.length(this.splitAtTextTextBox.Text) > 0)))))))
             {
-                flag2 = true;
+                canProcess = true;
             }
             else
             {
-                flag2 = false;
+                canProcess = false;
             }
         }
         else
         {
-            flag2 = false;
+            canProcess = false;
         }
-        if ((flag2 && (this.processButton.Enabled != flag)))
+        if ((canProcess && (this.processButton.Enabled != flag)))
         {
             this.processButton.Enabled = true;
             this.processButton.Image = this.largeButtonImageList.Images[0];
         }
-        else if ((!flag2 && this.processButton.Enabled))
+        else if ((!canProcess && this.processButton.Enabled))
         {
             this.processButton.Enabled = false;
             this.processButton.Image = this.largeButtonImageList.Images[3];
@@ -723,30 +723,30 @@ public class Main : Form
     {
         for (int i = 0; (i < control.Controls.Count); i++)
         {
-            Control control2 = control.Controls[i];
-            if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "CheckBox"))
+            Control child = control.Controls[i];
+            if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "CheckBox"))
             {
-                CheckBox box = (CheckBox) control2;
-                this.conf = Functions.setConfValue(this.conf, box.Name, box.Checked ? "true" : "false");
+                CheckBox checkBox = (CheckBox) child;
+                this.conf = Functions.setConfValue(this.conf, checkBox.Name, checkBox.Checked ? "true" : "false");
             }
-            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "RadioButton"))
+            else if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "RadioButton"))
             {
-                RadioButton button = (RadioButton) control2;
+                RadioButton button = (RadioButton) child;
                 this.conf = Functions.setConfValue(this.conf, button.Name, button.Checked ? "true" : "false");
             }
-            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "TextBox"))
+            else if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "TextBox"))
             {
-                TextBox box2 = (TextBox) control2;
-                this.conf = Functions.setConfValue(this.conf, box2.Name, box2.Text);
+                TextBox textBox = (TextBox) child;
+                this.conf = Functions.setConfValue(this.conf, textBox.Name, textBox.Text);
             }
-            else if (StringImpl.equals(ObjectImpl.getClass(control2).getName(), this.FORM_CLASS_PATH + "ComboBox"))
+            else if (StringImpl.equals(ObjectImpl.getClass(child).getName(), this.FORM_CLASS_PATH + "ComboBox"))
             {
-                ComboBox box3 = (ComboBox) control2;
-                this.conf = Functions.setConfValue(this.conf, box3.Name, box3.SelectedIndex.ToString());
+                ComboBox comboBox = (ComboBox) child;
+                this.conf = Functions.setConfValue(this.conf, comboBox.Name, comboBox.SelectedIndex.ToString());
             }
             else
             {
-                this.saveLayout(control2);
+                this.saveLayout(child);
             }
         }
     }
