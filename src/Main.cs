@@ -501,8 +501,8 @@ public class Main : Form
             // In file-count mode each output file gets ceil(total lines / files) lines, and
             // overshoot is how far that rounding overshoots per file. With 10 lines into 4 files,
             // linesPerFile = ceil(2.5) = 3 and overshoot = 3 - 2.5 = 0.5.
-            linesPerFile = Utilities.doubleToInt(java.lang.Math.ceil((double) (((double) totalLines) / Convert.stringToDouble(this.fileNumLimitTextBox.Text))));
-            overshoot = ((double) linesPerFile) - (((double) totalLines) / Convert.stringToDouble(this.fileNumLimitTextBox.Text));
+            linesPerFile = Utilities.doubleToInt(java.lang.Math.ceil(totalLines / Convert.stringToDouble(this.fileNumLimitTextBox.Text)));
+            overshoot = linesPerFile - (totalLines / Convert.stringToDouble(this.fileNumLimitTextBox.Text));
         }
         PrintFile.makePrinter(newFile);
         int linesSplit = 0;
@@ -537,7 +537,7 @@ public class Main : Form
                     // The unit follows the sizeTypeDropdown order B, KB, MB. For example, 100 with
                     // KB selected means 100 * 1024 = 102400 bytes. The split happens after the
                     // line that reaches the limit, so a file can exceed it by up to one line.
-                    if ((((this.sizeTypeDropdown.SelectedIndex == 0) && (bytesInFile >= sizeLimit)) || ((this.sizeTypeDropdown.SelectedIndex == 1) && (bytesInFile >= (sizeLimit * 0x400)))) || ((this.sizeTypeDropdown.SelectedIndex == 2) && (bytesInFile >= (sizeLimit * 0x100000))))
+                    if ((((this.sizeTypeDropdown.SelectedIndex == 0) && (bytesInFile >= sizeLimit)) || ((this.sizeTypeDropdown.SelectedIndex == 1) && (bytesInFile >= (sizeLimit * this.KB)))) || ((this.sizeTypeDropdown.SelectedIndex == 2) && (bytesInFile >= (sizeLimit * this.MB))))
                     {
                         bytesInFile = 0;
                         split = true;
@@ -581,8 +581,7 @@ public class Main : Form
                 // after the last line of all no file is opened.
                 if (split && ((j < (this.dirList.size() - 1)) || (k < (vector.size() - 1))))
                 {
-                    string str4 = this.newFileTextBox.Text;
-                    newFile = Functions.addSeqNumber(str4, nextNumber++);
+                    newFile = Functions.addSeqNumber(this.newFileTextBox.Text, nextNumber++);
                     PrintFile.close();
                     PrintFile.makePrinter(newFile);
                     if (this.insertHeaderCheckbox.Checked)
@@ -630,7 +629,6 @@ public class Main : Form
     /// </summary>
     private void checkAbilities()
     {
-        bool flag = true;
         bool canProcess;
         if ((this.directoryList.Items.Count > 0) && !StringImpl.equals(this.newFileTextBox.Text, ""))
         {
@@ -647,7 +645,7 @@ public class Main : Form
         {
             canProcess = false;
         }
-        if ((canProcess && (this.processButton.Enabled != flag)))
+        if ((canProcess && !this.processButton.Enabled))
         {
             this.processButton.Enabled = true;
             this.processButton.Image = this.largeButtonImageList.Images[0];
@@ -1143,7 +1141,7 @@ public class Main : Form
             java.io.File file = new java.io.File(ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)));
             if (file.isFile())
             {
-                this.progressText.Text = Functions.getFileNameFormatted(ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)), 60, "\\") + "     (" + Functions.displayFileSize((double) file.length(), 2) + ")";
+                this.progressText.Text = Functions.getFileNameFormatted(ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)), 60, "\\") + "     (" + Functions.displayFileSize(file.length(), this.DISPLAY_DECIMALS_NUM) + ")";
                 this.toolTip.SetToolTip(this.progressText, ObjectImpl.toString(this.dirList.elementAt(this.directoryList.SelectedIndex)));
             }
         }
@@ -1276,8 +1274,7 @@ public class Main : Form
     private void openButton_Click(object sender, EventArgs e)
     {
         this.Cursor = Cursors.WaitCursor;
-        DialogResult obj2 = this.folderBrowserDialog.ShowDialog();
-        if (obj2.Equals(DialogResult.OK))
+        if (this.folderBrowserDialog.ShowDialog() == DialogResult.OK)
         {
             java.io.File origDir = new java.io.File(Functions.getPathOnly(Functions.addSlash(this.folderBrowserDialog.SelectedPath, "\\"), "\\"));
             if (this.recursiveCheckbox.Checked)
@@ -1288,7 +1285,7 @@ public class Main : Form
             {
                 this.getFileList(origDir, origDir, false);
             }
-            this.progressText.Text = this.filesAdded + " file(s) successfully loaded to list.     (" + Functions.displayFileSize(this.totalFileLength, 2) + ")";
+            this.progressText.Text = this.filesAdded + " file(s) successfully loaded to list.     (" + Functions.displayFileSize(this.totalFileLength, this.DISPLAY_DECIMALS_NUM) + ")";
             this.filesAdded = 0;
             this.totalFileLength = 0.0;
             this.checkAbilities();
